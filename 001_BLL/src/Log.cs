@@ -1,0 +1,11 @@
+using Model;
+
+namespace BLL
+{
+    public class Log
+    {
+        public static void WriteLog(Model.Log log)
+        {
+        }
+    }
+}
