@@ -6,6 +6,7 @@ namespace BLL
     {
         public static void WriteLog(Model.Log log)
         {
+            new DAL.Log().Create(log);
         }
     }
 }

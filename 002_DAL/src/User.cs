@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Data.Sqlite;
 using Model;
 namespace DAL
 {
@@ -6,57 +7,55 @@ namespace DAL
     {
 
         /// <summary>
-        /// Ignores the passed record entirely; every call returns a new instance with UserID 1, so
-        /// callers cannot rely on the result reflecting their input.
+        /// Stores the passed record and returns it with its new UserID.
         /// </summary>
         public UserInfo Create(UserInfo user)
         {
-            UserInfo ret = new UserInfo();
-            ret.UserID = 1;
-            ret.UserName = "myName";
-            ret.Password = "Passowrd";
-            ret.LastLoginDate = DateTime.Now;
-            ret.Integral = 0;
+            user.UserID = Convert.ToInt32(DbHelper.Execute("INSERT INTO UserInfo (UserName, Password, LastLoginDate, Integral) VALUES (@0, @1, @2, @3); SELECT last_insert_rowid()",
+                user.UserName, user.Password, user.LastLoginDate, user.Integral));
 
-            return ret;
+            return user;
         }
 
         public void Update(UserInfo user)
         {
-            
+            DbHelper.Execute("UPDATE UserInfo SET UserName = @0, Password = @1, LastLoginDate = @2, Integral = @3 WHERE UserID = @4",
+                user.UserName, user.Password, user.LastLoginDate, user.Integral, user.UserID);
 
         }
         /// <summary>
-        /// The name argument is never read; any name, including null or empty, yields the same
-        /// admin record.
+        /// The stored user with that name, or null when there is none.
         /// </summary>
         public UserInfo GetModel(string userName)
         {
-            UserInfo ret = new UserInfo();
-            ret.UserID = 1;
-            ret.UserName = "admin";
-            ret.Password = "passowrd";
-            ret.LastLoginDate = DateTime.Now;
-            ret.Integral = 0;
-            return ret;
+            return GetModel("SELECT * FROM UserInfo WHERE UserName = @0", userName);
         }
 
         public UserInfo GetModel(int uid)
         {
-            UserInfo ret = new UserInfo();
-            // Only the ID is echoed back; other fields stay fixed for every uid, even zero or
-            // negative.
-            ret.UserID = uid;
-            ret.UserName = "myName";
-            ret.Password = "Passowrd";
-            ret.LastLoginDate = DateTime.Now;
-            ret.Integral = 0;
-            return ret;
+            return GetModel("SELECT * FROM UserInfo WHERE UserID = @0", uid);
             
         }
 
         public void DeleteUser(int uid)
         {
+            DbHelper.Execute("DELETE FROM UserInfo WHERE UserID = @0", uid);
+        }
+
+        private UserInfo GetModel(string sql, object value)
+        {
+            using (SqliteConnection conn = DbHelper.Open())
+            using (SqliteDataReader reader = DbHelper.Command(conn, sql, value).ExecuteReader())
+            {
+                if (!reader.Read()) return null;
+                UserInfo ret = new UserInfo();
+                ret.UserID = reader.GetInt32(0);
+                ret.UserName = reader[1] as string;
+                ret.Password = reader[2] as string;
+                ret.LastLoginDate = reader.GetDateTime(3);
+                ret.Integral = reader.GetInt32(4);
+                return ret;
+            }
         }
     }
 }
